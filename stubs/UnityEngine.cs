@@ -24,9 +24,10 @@ public static class Engine
         starting.Clear();
         foreach (var b in added) b.GetType().GetMethod("Start", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(b, null);
         float end = time + seconds;
-        while (waiting.Count > 0 && waiting.MinBy(w => w.at).at <= end)
+        while (waiting.Count > 0)
         {
             var next = waiting.MinBy(w => w.at);
+            if (next.at > end) break;
             waiting.Remove(next);
             time = next.at;
             Resume(next.routine);
