@@ -27,20 +27,15 @@ public class circDisplay : MonoBehaviour
             yield return new WaitForSeconds(delay);     //WAITS FOR THE DELAY IN SECONDS
             // Even passes show gObject1 and odd passes show gObject2; for i = 0..3 the order is 1,
             // 2, 1, 2.
-            int remainder = i % 2; //*Calc amount of time divisible by two, 0.*
-            if (remainder == 0) //*if ammount of times is divisible by two, show gobj and hide hgobj*.
+            if (i % 2 == 0) //*if ammount of times is divisible by two, show gObject1 and hide gObject2*.
             {
-                GameObject gObj = gObject1; // *define the corresponting image gameObjects*.
-                GameObject gObjh = gObject2;
-                Showobj(gObj); // *Calls function to show gObj*.
-                Hideobj(gObjh); // *Calls function to hide hgObj*.
+                Showobj(gObject1); // *Calls function to show gObject1*.
+                Hideobj(gObject2); // *Calls function to hide gObject2*.
             }
             else //*if remainder should be 1, then switch occurs and gObection 2 is shown whilst 1 is hidden.*.
             {
-                GameObject gObj = gObject2;
-                GameObject gObjh = gObject1;
-                Showobj(gObj);
-                Hideobj(gObjh);
+                Showobj(gObject2);
+                Hideobj(gObject1);
             }
         }
     }
